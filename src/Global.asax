@@ -1,0 +1,1 @@
+<%@ Application Inherits="ClientSideValidationBug001.MvcApplication" Language="C#" %>
