@@ -14,10 +14,11 @@ namespace ClientSideValidationBug001.Controllers
 
         /// <summary>
         /// Static, so every request and user shares one company and employee list until the
-        /// application restarts.
+        /// application restarts; _lock guards them.
         /// </summary>
         static CompanyModel _model = null;
         static List<EmployeeModel> _employees = null;
+        static readonly object _lock = new object();
 
         #endregion 
 
@@ -25,9 +26,12 @@ namespace ClientSideValidationBug001.Controllers
 
         public ActionResult Index()
         {
-            // Seeds data only on the first call; the grid actions assume Index has run, otherwise
-            // _employees is null.
-            _init();
+            // Seeds data only on the first call; every action calls it under _lock, so none
+            // depends on Index having run and two first requests don't seed twice.
+            lock (_lock)
+            {
+                _init();
+            }
 
             return View(_model);
         }
@@ -36,7 +40,11 @@ namespace ClientSideValidationBug001.Controllers
         {
             // Binds posted form values onto the shared model; the result is ignored and the
             // redirect always follows.
-            this.TryUpdateModel(_model);
+            lock (_lock)
+            {
+                _init();
+                this.TryUpdateModel(_model);
+            }
 
             return RedirectToAction("Index");
         }
@@ -90,6 +98,20 @@ namespace ClientSideValidationBug001.Controllers
             }
         }
 
+        /// <summary>
+        /// Seeds the data if needed and copies the list under _lock, as GridAction serializes the
+        /// rows after the action returns, when another request may be changing the list.
+        /// </summary>
+        private List<EmployeeModel> _snapshot()
+        {
+            lock (_lock)
+            {
+                _init();
+
+                return _employees.ToList();
+            }
+        }
+
         #endregion
 
         #region Ajax
@@ -103,7 +125,7 @@ namespace ClientSideValidationBug001.Controllers
         {
             return View(new GridModel<EmployeeModel>()
             {
-                Data = _employees
+                Data = _snapshot()
             });
         }
 
@@ -111,16 +133,21 @@ namespace ClientSideValidationBug001.Controllers
         [HttpPost]
         public ActionResult Insert(EmployeeModel employee)
         {
-            // Next id is the last entry's id plus one, e.g. ids 1, 2, 3 give 4; an empty list
-            // gives 1.
-            var lastId = _employees.Count > 0 ? _employees.Last().EmployeeId : 0;
-            employee.EmployeeId = lastId + 1;
+            lock (_lock)
+            {
+                _init();
 
-            _employees.Add(employee);
+                // Next id is the last entry's id plus one, e.g. ids 1, 2, 3 give 4; an empty list
+                // gives 1.
+                var lastId = _employees.Count > 0 ? _employees.Last().EmployeeId : 0;
+                employee.EmployeeId = lastId + 1;
+
+                _employees.Add(employee);
+            }
 
             return View(new GridModel<EmployeeModel>()
             {
-                Data = _employees
+                Data = _snapshot()
             });
         }
 
@@ -128,14 +155,22 @@ namespace ClientSideValidationBug001.Controllers
         [GridAction]
         public ActionResult Update(EmployeeModel employee)
         {
-            // FindIndex returns -1 for an unknown id, which makes the indexer below throw.
-            var index = _employees.FindIndex(m => m.EmployeeId == employee.EmployeeId);
+            lock (_lock)
+            {
+                _init();
 
-            _employees[index] = employee;
+                // FindIndex returns -1 for an id no longer in the list, which is left as it is.
+                var index = _employees.FindIndex(m => m.EmployeeId == employee.EmployeeId);
+
+                if (index >= 0)
+                {
+                    _employees[index] = employee;
+                }
+            }
 
             return View(new GridModel<EmployeeModel>()
             {
-                Data = _employees
+                Data = _snapshot()
             });
         }
 
@@ -143,14 +178,19 @@ namespace ClientSideValidationBug001.Controllers
         [HttpPost]
         public ActionResult Delete(EmployeeModel employee)
         {
-            // Single throws unless exactly one entry has this id.
-            var element = _employees.Single(x => x.EmployeeId == employee.EmployeeId);
+            lock (_lock)
+            {
+                _init();
 
-            _employees.Remove(element);
+                // An id no longer in the list gives null, which Remove passes over.
+                var element = _employees.SingleOrDefault(x => x.EmployeeId == employee.EmployeeId);
+
+                _employees.Remove(element);
+            }
 
             return View(new GridModel<EmployeeModel>()
             {
-                Data = _employees
+                Data = _snapshot()
             });
         }
 
